@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class mission_sel_locking : MonoBehaviour {
+
+	public GameObject[] mission_locked;
+	public GameObject[] mission_unlocked;
+	private int levels_unlocked=1;
+	public static int levels_in_mission=20;
+
+	void OnEnable () {
+
+		levels_unlocked=PlayerPrefs.GetInt("levels_unlocked");
+		int number_mission=levels_unlocked/levels_in_mission;
+	
+		for(int i=0;i<3;i++){
+			if(i<=number_mission){ //3 MISSIONS TOTAL
+				mission_unlocked[i].SetActive(true);
+				mission_locked[i].SetActive(false);
+			}
+			else{
+				mission_unlocked[i].SetActive(false);
+				mission_locked[i].SetActive(true);
+			}
+
+			Camera.main.SendMessage("Click");
+		
+	
+		}
+
+	}
+
+}
