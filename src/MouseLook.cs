@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MouseLook : MonoBehaviour {
+
+	public static float sensitivity=1;
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class click_sound : MonoBehaviour {
+
+	public void Click(){
+		GetComponent<AudioSource>().Play();
+	}
+}
