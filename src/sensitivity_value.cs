@@ -31,7 +31,7 @@ public class sensitivity_value : MonoBehaviour {
 		float value ;
 		if(!PlayerPrefs.HasKey("sen_value")){
 			PlayerPrefs.SetFloat("sen_value",1);
-			value=+ 0.5f;
+			value=0.5f;
 		}
 		
 		else{
