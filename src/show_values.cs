@@ -17,7 +17,7 @@ public class show_values : MonoBehaviour {
 	private int medic;
 	private int airstrike;
 	public Text text;
-	private int total_str;
+	private int total_stars;
 	#endregion
 	
 
@@ -74,7 +74,7 @@ public class show_values : MonoBehaviour {
 		}
 		else if(type==value_type.stars){
 			cal_stars();
-			text.text=total_str.ToString();
+			text.text=total_stars.ToString();
 		}
 		else
 			Debug.Log("select your type");
@@ -92,11 +92,7 @@ public class show_values : MonoBehaviour {
 		
 		for (i = 1; i <= count; i++)
 		{
-			char character = val[i];
-			
-			int x = (int)char.GetNumericValue(character);
-			
-			result += x;
+			result += (int)char.GetNumericValue(val[i]);
 		}
 		
 		
@@ -105,21 +101,16 @@ public class show_values : MonoBehaviour {
 		val = PlayerPrefs.GetString("stars_value2");
 		for (i = 1; i <= count; i++)
 		{
-			char character = val[i];
-			int x = (int)char.GetNumericValue(character);
-			result += x;
+			result += (int)char.GetNumericValue(val[i]);
 		}
 		
 		val = PlayerPrefs.GetString("stars_value3");
 		for (i = 1; i <= count; i++)
 		{
-			char character = val[i];
-			
-			int x = (int)char.GetNumericValue(character);
-			result += x;
+			result += (int)char.GetNumericValue(val[i]);
 		}
 		
-		total_str=result;
+		total_stars=result;
 	}
 	#endregion
 }
